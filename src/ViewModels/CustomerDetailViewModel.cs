@@ -23,10 +23,10 @@ namespace MessagingSimple.ViewModels
     {
       // Every detail view registers on the same token, so each one receives every increase
       // message; the handler filters by customer name.
-      RegisterToReceiveMessages<IncreaseInfo, ApprovalInfo>(MessageTokens.IncreaseAge, OnOrdersIncrease);
+      RegisterToReceiveMessages<IncreaseInfo, ApprovalInfo>(MessageTokens.IncreaseAge, OnAgeIncrease);
     }
 
-    void OnOrdersIncrease(object sender, NotificationEventArgs<IncreaseInfo, ApprovalInfo> e)
+    void OnAgeIncrease(object sender, NotificationEventArgs<IncreaseInfo, ApprovalInfo> e)
     {
       // Names are the only match key, so two customers sharing a name would both open an approval
       // dialog.

@@ -57,7 +57,7 @@ namespace MessagingSimple.ViewModels
     }
 
    
-    //change customers's age and send IncreaseInfo message to CustomerDetailViewModel's OnOrdersIncrease 
+    //change customers's age and send IncreaseInfo message to CustomerDetailViewModel's OnAgeIncrease 
     void IncreaseAge()
     {
       // With no row selected the command does nothing and sends no message.
